@@ -149,6 +149,7 @@ namespace Solribex.GARBEREL.Infrastructure.DependencyInversion
 	yield return new HeaderCodeRegistration(0x005C, typeof(CmdReturnAppendChunk));
 	yield return new HeaderCodeRegistration(0x005D, typeof(CmdReturnDownloadChunk));
 	yield return new HeaderCodeRegistration(0x005E, typeof(CmdReturnGetFileSize));
+	yield return new HeaderCodeRegistration(0x005F, typeof(CmdReturnGetFilesList));
 	yield return new HeaderCodeRegistration(0x0060, typeof(CmdReturnCheckFileHash));
 	yield return new HeaderCodeRegistration(0x0061, typeof(CmdReturnInsertCompany));
 	yield return new HeaderCodeRegistration(0x0062, typeof(CmdReturnInsertPeople));

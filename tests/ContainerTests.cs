@@ -29,17 +29,17 @@ namespace Solribex.GARBEREL.Tests
             var table = new GARBERELContainerBuilder().ResolveAll<HeaderCodeRegistration>().ToList();
             var codeOf = table.ToDictionary(r => r.Type, r => r.Code);
 
-            Assert.Equal(190, table.Count);
-            Assert.Equal(190, table.Select(r => r.Code).Distinct().Count());
-            Assert.Equal(190, codeOf.Count);
+            Assert.Equal(191, table.Count);
+            Assert.Equal(191, table.Select(r => r.Code).Distinct().Count());
+            Assert.Equal(191, codeOf.Count);
             Assert.Equal((0x0000, typeof(CmdInsertTelemetry)), (table[0].Code, table[0].Type));
-            Assert.Equal((0x0086, typeof(CmdInsertTelemetryByte)), (table[127].Code, table[127].Type));
-            Assert.Equal((0x00DC, typeof(CmdCfgVMTG)), (table[189].Code, table[189].Type));
+            Assert.Equal((0x0086, typeof(CmdInsertTelemetryByte)), (table[128].Code, table[128].Type));
+            Assert.Equal((0x00DC, typeof(CmdCfgVMTG)), (table[190].Code, table[190].Type));
 
             var pairs = table.Where(r => r.Code < 0x40)
                 .Join(table, r => "CmdReturn" + r.Type.Name.Substring(3), r => r.Type.Name, (request, reply) => (request.Code, reply.Code))
                 .ToList();
-            Assert.Equal(63, pairs.Count);
+            Assert.Equal(64, pairs.Count);
             Assert.All(pairs, pair => Assert.Equal(pair.Item1 + 0x40, pair.Item2));
 
             Assert.Equal(0x0040, codeOf[typeof(CmdReturnInsertTelemetry)]);
@@ -57,7 +57,7 @@ namespace Solribex.GARBEREL.Tests
         {
             var container = new GARBERELRegisterTypeContainerBuilder();
 
-            Assert.Equal(190, container.ResolveAll<HeaderCodeRegistration>().Count());
+            Assert.Equal(191, container.ResolveAll<HeaderCodeRegistration>().Count());
             var error = Assert.Throws<InvalidOperationException>(() => container.Resolve<Serializer>(null));
             Assert.Contains(nameof(TypeRegistrationProvider), error.Message);
         }

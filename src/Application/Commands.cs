@@ -97,6 +97,7 @@ namespace Solribex.GARBEREL.Application
     public class CmdReturnAppendChunk { }
     public class CmdReturnDownloadChunk { }
     public class CmdReturnGetFileSize { }
+    public class CmdReturnGetFilesList { }
     public class CmdReturnCheckFileHash { }
     public class CmdReturnInsertCompany { }
     public class CmdReturnInsertPeople { }
