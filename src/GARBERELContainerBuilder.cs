@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Solribex.GARBEREL.Infrastructure.DependencyInversion;
 using Solribex.Infrastructure.Communication.Protocol.DependencyInversion;
 using Solribex.Infrastructure.DependencyInversion;
 using Solribex.Infrastructure.Serialization.BinarySlim.DependencyInversion;
